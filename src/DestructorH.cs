@@ -37,15 +37,17 @@ public class DestructorH : MonoBehaviour {
 		// With the default _rompe of 19, the wall is destroyed on hit 32 (count 31).
 		if (_count == _rompe + 12){ // cuando llegue al maximo de golpes posibles cuando tiene que romper la habitacion humedad
 			Destroy(gameObject); // destruye la habitacion humedad
-			// The level ends without setting _meta in Controls, so this end is shown as the loss
-			// screen.
-			_player.GetComponent<Controls>()._gameOver = true; // envia una señal que termino el nivel
+			// The level ends without setting _meta in the player's controller, so this end is shown
+			// as the loss screen.
+			if (_player.GetComponent<Controls>()) _player.GetComponent<Controls>()._gameOver = true; // envia una señal que termino el nivel
+			else _player.GetComponent<ControlsIngles>()._gameOver = true; // en la version con publicidad
 		}
 		// When _contraPiso is set, any contact with the floor destroys the wall at once, whatever
 		// the count.
 		if (_contraPiso && coll.gameObject.tag == "Piso"){ // para empujar la habitacion humedad y hacerla colisionar con el piso
 			Destroy(gameObject); // destruye la habitacion humedad
-			_player.GetComponent<Controls>()._gameOver = true; // envia una señal que termino el nivel
+			if (_player.GetComponent<Controls>()) _player.GetComponent<Controls>()._gameOver = true; // envia una señal que termino el nivel
+			else _player.GetComponent<ControlsIngles>()._gameOver = true; // en la version con publicidad
 		}
 		// Every collision counts, including contact with the floor.
 		_count++; // cuenta la cantidad de golpes recibidos (tambien los golpes en el piso)
