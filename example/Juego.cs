@@ -118,12 +118,13 @@ public static class Juego {
 		if (linea == "izquierda" || linea == "derecha") Control._move = linea == "derecha" ? 1f : -1f;
 		else if (linea == "salta") Control._saltando = true;
 		else if (linea == "patea") Control._pegando = true;
-		else if (p.Length == 3 && p[0] == "pon") jugador.transform.position = new Vector3(Numero(p[1]), Numero(p[2]), 0);
+		else if (p.Length == 3 && p[0] == "pon" && float.TryParse(p[1], NumberStyles.Float, CultureInfo.InvariantCulture, out float x)
+			&& float.TryParse(p[2], NumberStyles.Float, CultureInfo.InvariantCulture, out float y)) jugador.transform.position = new Vector3(x, y, 0);
 		else if (p.Length >= 2 && p[0] == "choca") {
 			// choca A [B] [veces]: sin B, A choca con el jugador
-			int veces;
-			if (!int.TryParse(p[p.Length - 1], out veces)) veces = 1;
-			else Array.Resize(ref p, p.Length - 1);
+			int veces = 1;
+			if (p.Length > 2 && int.TryParse(p[p.Length - 1], out veces)) Array.Resize(ref p, p.Length - 1);
+			else veces = 1;
 			GameObject a = GameObject.Find(p[1]);
 			GameObject b = p.Length > 2 ? GameObject.Find(p[2]) : jugador;
 			if (a == null || b == null) {
@@ -143,8 +144,6 @@ public static class Juego {
 		Paso();
 		return true;
 	}
-
-	static float Numero (string s) { return float.Parse(s, CultureInfo.InvariantCulture); }
 
 	// un frame; si se cargo una escena, otro para que la nueva se dibuje
 	static void Paso () {
