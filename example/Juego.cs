@@ -7,7 +7,7 @@ using UnityEngine;
 /// standard input, runs the frames and prints the screen.
 /// </summary>
 public static class Juego {
-	public static bool Ingles; // la version con publicidad durante el juego
+	static bool Ingles; // la version con publicidad durante el juego
 	public static dynamic Control; // el Controls o ControlsIngles del nivel
 
 	public static void Main (string[] args) {
@@ -122,7 +122,7 @@ public static class Juego {
 			&& float.TryParse(p[2], NumberStyles.Float, CultureInfo.InvariantCulture, out float y)) jugador.transform.position = new Vector3(x, y, 0);
 		else if (p.Length >= 2 && p[0] == "choca") {
 			// choca A [B] [veces]: sin B, A choca con el jugador
-			int veces = 1;
+			int veces;
 			if (p.Length > 2 && int.TryParse(p[p.Length - 1], out veces)) Array.Resize(ref p, p.Length - 1);
 			else veces = 1;
 			GameObject a = GameObject.Find(p[1]);
