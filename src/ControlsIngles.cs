@@ -217,6 +217,7 @@ public class ControlsIngles : MonoBehaviour {
 					audio.clip = Sonidos[3];
 					audio.Play();
 					_sonidoFin = true;
+					admob.ShowBanner(); // muéstrame el banner
 				}
 				menu = true; // abro el menu
 				Time.timeScale = 0; // detengo el juego
@@ -227,9 +228,6 @@ public class ControlsIngles : MonoBehaviour {
 					GUILayout.Label("Ups! no rompas los huevos!!!");
 					
 					GUILayout.Space(20f); // muevo el cursor hacia abajo
-					// This runs on every GUI pass of the loss screen, so ShowBanner is called
-					// repeatedly while the screen is up.
-					admob.ShowBanner(); // muéstrame el banner
 					// The interstitial is shown at most once per level start, because showInt is
 					// cleared right after and is set only in Start.
 					if (showInt){

@@ -166,8 +166,8 @@ public class NivelTests : Partida {
 			Jugar("choca HabitacionHumeda Tronco 32", "espera 3");
 			Assert.True(EnPantalla("Ups! no rompas los huevos!!!"));
 			Assert.Equal(inicio == 4 ? 1 : 0, Anuncios("interstitial shown"));
-			if (inicio == 4) Assert.Contains("banner hidden (loaded)\n[ads] interstitial shown", Salida.ToString().Replace("\r", ""));
-			Assert.EndsWith("banner shown (loaded, on screen)", Salida.ToString().Trim());
+			Assert.Equal(1, Anuncios("banner shown"));
+			Assert.EndsWith(inicio == 4 ? "banner hidden (loaded)\n[ads] interstitial shown (not loaded)\n[ads] interstitial loaded (loaded)" : "banner shown (loaded, on screen)", Salida.ToString().Replace("\r", "").Trim());
 			Jugar("Reiniciar");
 		}
 	}
